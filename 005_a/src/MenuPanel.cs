@@ -1,0 +1,40 @@
+namespace a
+{
+    public sealed partial class MenuPanel : System.Windows.Controls.UserControl
+    {
+        public MenuPanel()
+        {
+            InitializeComponent();
+        }
+
+        private void ShowOverlay()
+        {
+            var grid = contentGrid;
+            // Locks the menu while the overlay shows.
+            grid.IsEnabled = false;
+            grid.Opacity = 0.5;
+            var overlay = overlayGrid;
+            overlay.Visibility = System.Windows.Visibility.Visible;
+            var view = new a.dje_zB27X7EJCXB2PPT5F7VHGLMMT4WR5FPEP4S_ejd();
+            // Cleared first so repeated opens hold one sub-view, not a stack.
+            overlay.Children.Clear();
+            overlay.Children.Add(view);
+        }
+
+        private void MenuList_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            // Clearing the selection lets the same entry raise Selected again on its next pick.
+            menuList.UnselectAll();
+        }
+
+        private void OpenItem_Selected(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ShowOverlay();
+        }
+
+        private void CloseItem_Selected(object sender, System.Windows.RoutedEventArgs e)
+        {
+            dje_zTJ47WE3WRCY32YLK5NPYGF9B8NKQ_ejd.mainWindow.oi.Visibility = System.Windows.Visibility.Collapsed;
+        }
+    }
+}
