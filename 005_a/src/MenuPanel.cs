@@ -15,7 +15,7 @@ namespace a
             grid.Opacity = 0.5;
             var overlay = overlayGrid;
             overlay.Visibility = System.Windows.Visibility.Visible;
-            var view = new a.dje_zB27X7EJCXB2PPT5F7VHGLMMT4WR5FPEP4S_ejd();
+            var view = new App.Controls.LoadingOverlay();
             // Cleared first so repeated opens hold one sub-view, not a stack.
             overlay.Children.Clear();
             overlay.Children.Add(view);

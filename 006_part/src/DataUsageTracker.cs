@@ -376,7 +376,7 @@ public sealed class DataUsageTracker
             tempDate2 = tempDate2.AddDays(mobilePolicy.CustomNoOfDaysProp);
             tempDate2 = tempDate2.AddMilliseconds(-2);
 
-            if (tempDate.Day < tempDate2.Day)
+            if (currentTime < tempDate2)
             {
                 resetDateTimes[0] = tempDate;
                 resetDateTimes[1] = tempDate2;

@@ -1,0 +1,7 @@
+namespace Utility.Helper
+{
+    public enum JobAppliedType
+    {
+        None
+    }
+}

@@ -1,0 +1,10 @@
+namespace a
+{
+    public sealed partial class MainWindow : System.Windows.Window
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}

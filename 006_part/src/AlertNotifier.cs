@@ -1,0 +1,28 @@
+using LoggerdotNET;
+
+public static class AlertNotifier
+{
+    /// <summary>
+    /// Shows the alert on the device by writing it to the device log. The flag is not read here.
+    /// </summary>
+    public static void atm(string subject, string body, string messageAt, bool flag)
+    {
+        Logger.LogMessage(messageAt + " " + subject + ": " + body);
+    }
+
+    /// <summary>
+    /// Hands an alert for the MDM console to the server.
+    /// </summary>
+    public static void ato(string message)
+    {
+        DataUsageTracker.EnqueueJob(message);
+    }
+
+    /// <summary>
+    /// Hands an e-mail alert request to the server.
+    /// </summary>
+    public static void ats(string message)
+    {
+        DataUsageTracker.EnqueueJob(message);
+    }
+}
