@@ -33,6 +33,9 @@ namespace SQLiteUtility
             }
         }
 
+        /// <summary>
+        /// Opens the connection and gives the query's command, its parameters bound.
+        /// </summary>
         private static SQLiteCommand CreateCommand(SQLiteConnection connection, string query, string[] names, string[] values)
         {
             connection.Open();

@@ -1,5 +1,4 @@
 using System;
-using System.Xml.Serialization;
 using Utility.Model;
 
 namespace Utility.Settings
@@ -8,7 +7,6 @@ namespace Utility.Settings
     /// The usage monitor's settings, kept as XML by SettingsHelper.
     /// </summary>
     [Serializable]
-    [XmlRoot("NixSettings")]
     public class NixSettings
     {
         public NixSettings()
