@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Xml.Serialization;
 using Utility.Model;
 using Utility.Settings;
@@ -8,6 +10,7 @@ using Xunit;
 public class UtilityTests : IDisposable
 {
     private readonly string m_previousDirectory = Environment.CurrentDirectory;
+    private readonly CultureInfo m_previousCulture = Thread.CurrentThread.CurrentCulture;
 
     public UtilityTests()
     {
@@ -17,6 +20,7 @@ public class UtilityTests : IDisposable
     public void Dispose()
     {
         Environment.CurrentDirectory = m_previousDirectory;
+        Thread.CurrentThread.CurrentCulture = m_previousCulture;
     }
 
     private static T Read<T>(string xml)
@@ -34,8 +38,10 @@ public class UtilityTests : IDisposable
     [InlineData("1.5", "1", 1610612736L)]
     [InlineData("", "1", 0L)]
     [InlineData("500", "5", 0L)]
-    public void LimitsAreReadInBytes(string limit, string unit, long bytes)
+    [InlineData("1.5", "1", 1610612736L, "de-DE")]
+    public void LimitsAreReadInBytes(string limit, string unit, long bytes, string culture = "")
     {
+        Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
         var policy = ReadMobilePolicy("<WarningLimit>" + limit + "</WarningLimit><WarningLimitType>" + unit + "</WarningLimitType>"
             + "<ThresholdLimit>" + limit + "</ThresholdLimit><ThresholdLimitType>" + unit + "</ThresholdLimitType>");
 

@@ -176,8 +176,9 @@ namespace Utility.Model
                 // unparsable limit converts 0.
                 if (!String.IsNullOrWhiteSpace(WarningLimit))
                 {
-                    // Parsed with the current culture, unlike the invariant date format above.
-                    Double.TryParse(this.WarningLimit, out _dataUsageLimit);
+                    // Parsed with the invariant culture, like the date format above, so "1.5" is one
+                    // and a half whatever the machine locale.
+                    Double.TryParse(this.WarningLimit, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _dataUsageLimit);
                     if (this.WarningLimitTypeProp == (int)DataUnit.MB)
                         _result = UtilityClass.ConvertToBytes(_dataUsageLimit, DataUnit.MB);
                     else if (this.WarningLimitTypeProp == (int)DataUnit.GB)
@@ -198,7 +199,7 @@ namespace Utility.Model
                 // Same conversion as WarningLimitProp, applied to the threshold limit and unit.
                 if (!String.IsNullOrWhiteSpace(ThresholdLimit))
                 {
-                    Double.TryParse(this.ThresholdLimit, out _dataUsageLimit);
+                    Double.TryParse(this.ThresholdLimit, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _dataUsageLimit);
                     if (this.ThresholdLimitTypeProp == (int)DataUnit.MB)
                         _result = UtilityClass.ConvertToBytes(_dataUsageLimit, DataUnit.MB);
                     else if (this.ThresholdLimitTypeProp == (int)DataUnit.GB)

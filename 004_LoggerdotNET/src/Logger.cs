@@ -61,15 +61,18 @@ namespace LoggerdotNET
         {
             try
             {
-                FileStream stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
-                StreamWriter writer = new StreamWriter(stream);
-                // OpenOrCreate starts at offset zero, so seeking to the end makes each call append
-                // instead of overwriting.
-                writer.BaseStream.Seek(0, SeekOrigin.End);
-                writer.WriteLine(DateTime.Now + " || " + message);
-                writer.Flush();
-                writer.Close();
-                stream.Close();
+                // Both are closed even when a write throws, so no handle stays open on the file.
+                using (FileStream stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+                using (StreamWriter writer = new StreamWriter(stream))
+                {
+                    // OpenOrCreate starts at offset zero, so seeking to the end makes each call append
+                    // instead of overwriting.
+                    writer.BaseStream.Seek(0, SeekOrigin.End);
+                    writer.WriteLine(DateTime.Now + " || " + message);
+                    writer.Flush();
+                    writer.Close();
+                    stream.Close();
+                }
             }
             catch (Exception)
             {

@@ -40,10 +40,13 @@ public sealed class DataUsageTracker
             dataUsageLog[StringResources.fo(1050295743)] = dataUsageLogList[i].ReceivedMobile.ToString();
             var startTime = DateTime.UtcNow;
             var endTime = DateTime.UtcNow;
-            DateTime.TryParse(dataUsageLogList[i].StartTime, out startTime);
+            // A time that does not parse keeps its fallback, the time of the upload.
+            if (DateTime.TryParse(dataUsageLogList[i].StartTime, out var parsedStartTime))
+                startTime = parsedStartTime;
             // ToUniversalTime treats a parsed time of unspecified kind as local.
             dataUsageLog[StringResources.fo(1050295732)] = startTime.ToUniversalTime().ToString(StringResources.fo(1050311459));
-            DateTime.TryParse(dataUsageLogList[i].EndTime, out endTime);
+            if (DateTime.TryParse(dataUsageLogList[i].EndTime, out var parsedEndTime))
+                endTime = parsedEndTime;
             dataUsageLog[StringResources.fo(1050295723)] = endTime.ToUniversalTime().ToString(StringResources.fo(1050311459));
             othersArray.Add(dataUsageLog);
             // Each payload wraps its single record in an array.

@@ -52,9 +52,11 @@ namespace Utility.Converters
         {
             var param = parameter as string;
             var val = (bool)value;
-            // An unchecked button or missing parameter falls back to the QuickSetup member, so
-            // unchecking any button selects that member.
-            if (param == null || !val)
+            // An unchecked button leaves the source as it is, so the button just checked in its
+            // group keeps its value. A missing parameter falls back to the QuickSetup member.
+            if (!val)
+                return Binding.DoNothing;
+            if (param == null)
             {
                 object newValue;
                 try
