@@ -6,17 +6,17 @@ using System.Xml.Linq;
 public static class AlertMessageFactory
 {
     /// <summary>
-    /// The job that uploads one usage record (json) of the device named by requestData.
+    /// The job that uploads one usage record (json) of the device named deviceName.
     /// </summary>
-    public static string ll(string requestData, string json)
+    public static string CreateDataUsageJob(string deviceName, string json)
     {
-        return new XElement("DataUsage", new XElement("DeviceName", requestData), new XElement("Usage", json)).ToString();
+        return new XElement("DataUsage", new XElement("DeviceName", deviceName), new XElement("Usage", json)).ToString();
     }
 
     /// <summary>
     /// An alert shown on the MDM console.
     /// </summary>
-    public static string lm(string subject, string body)
+    public static string CreateMdmAlert(string subject, string body)
     {
         return new XElement("MDMAlert", new XElement("Subject", subject), new XElement("Body", body)).ToString();
     }
@@ -24,7 +24,7 @@ public static class AlertMessageFactory
     /// <summary>
     /// A request that the server e-mails the alert to email.
     /// </summary>
-    public static string lo(string subject, string body, string email)
+    public static string CreateEmailAlert(string subject, string body, string email)
     {
         return new XElement("EmailAlert", new XElement("EmailAddress", email), new XElement("Subject", subject), new XElement("Body", body)).ToString();
     }

@@ -5,7 +5,7 @@ public static class AlertNotifier
     /// <summary>
     /// Shows the alert on the device by writing it to the device log. The flag is not read here.
     /// </summary>
-    public static void atm(string subject, string body, string messageAt, bool flag)
+    public static void ShowOnDevice(string subject, string body, string messageAt, bool flag)
     {
         Logger.LogMessage(messageAt + " " + subject + ": " + body);
     }
@@ -13,7 +13,7 @@ public static class AlertNotifier
     /// <summary>
     /// Hands an alert for the MDM console to the server.
     /// </summary>
-    public static void ato(string message)
+    public static void SendToMdm(string message)
     {
         DataUsageTracker.EnqueueJob(message);
     }
@@ -21,7 +21,7 @@ public static class AlertNotifier
     /// <summary>
     /// Hands an e-mail alert request to the server.
     /// </summary>
-    public static void ats(string message)
+    public static void SendEmail(string message)
     {
         DataUsageTracker.EnqueueJob(message);
     }

@@ -22,10 +22,10 @@ public sealed class DataUsageTracker
         SaveNetworkInterfaceMacAddresses();
     }
 
-    public static void UploadUsageHistory(string requestData)
+    public static void UploadUsageHistory(string deviceName)
     {
         // Builds and enqueues one upload job per stored row.
-        var dataUsageLogList = SQLiteUtility.DBUtility.ExecuteQuery(StringResources.fo(1050294874), null, null, res => { return GetDataUsageModel(res); }) as List<Utility.Model.DataUsageModel>;
+        var dataUsageLogList = SQLiteUtility.DBUtility.ExecuteQuery(StringResources.GetString(1050294874), null, null, res => { return GetDataUsageModel(res); }) as List<Utility.Model.DataUsageModel>;
 
         for(int i = 0; i < dataUsageLogList.Count; i++)
         {
@@ -34,25 +34,25 @@ public sealed class DataUsageTracker
             var othersArray = new Newtonsoft.Json.Linq.JArray();
 
             dataUsageLog = new Newtonsoft.Json.Linq.JObject();
-            dataUsageLog[StringResources.fo(1050295648)] = dataUsageLogList[i].SentWiFi.ToString();
-            dataUsageLog[StringResources.fo(1050295637)] = dataUsageLogList[i].ReceivedWiFi.ToString();
-            dataUsageLog[StringResources.fo(1050295626)] = dataUsageLogList[i].SentMobile.ToString();
-            dataUsageLog[StringResources.fo(1050295743)] = dataUsageLogList[i].ReceivedMobile.ToString();
+            dataUsageLog[StringResources.GetString(1050295648)] = dataUsageLogList[i].SentWiFi.ToString();
+            dataUsageLog[StringResources.GetString(1050295637)] = dataUsageLogList[i].ReceivedWiFi.ToString();
+            dataUsageLog[StringResources.GetString(1050295626)] = dataUsageLogList[i].SentMobile.ToString();
+            dataUsageLog[StringResources.GetString(1050295743)] = dataUsageLogList[i].ReceivedMobile.ToString();
             var startTime = DateTime.UtcNow;
             var endTime = DateTime.UtcNow;
             // A time that does not parse keeps its fallback, the time of the upload.
             if (DateTime.TryParse(dataUsageLogList[i].StartTime, out var parsedStartTime))
                 startTime = parsedStartTime;
             // ToUniversalTime treats a parsed time of unspecified kind as local.
-            dataUsageLog[StringResources.fo(1050295732)] = startTime.ToUniversalTime().ToString(StringResources.fo(1050311459));
+            dataUsageLog[StringResources.GetString(1050295732)] = startTime.ToUniversalTime().ToString(StringResources.GetString(1050311459));
             if (DateTime.TryParse(dataUsageLogList[i].EndTime, out var parsedEndTime))
                 endTime = parsedEndTime;
-            dataUsageLog[StringResources.fo(1050295723)] = endTime.ToUniversalTime().ToString(StringResources.fo(1050311459));
+            dataUsageLog[StringResources.GetString(1050295723)] = endTime.ToUniversalTime().ToString(StringResources.GetString(1050311459));
             othersArray.Add(dataUsageLog);
             // Each payload wraps its single record in an array.
-            gsonObj[StringResources.fo(1050301725)] = othersArray;
+            gsonObj[StringResources.GetString(1050301725)] = othersArray;
             var strGsonObj = gsonObj.ToString();
-            EnqueueJob(AlertMessageFactory.ll(requestData, strGsonObj));
+            EnqueueJob(AlertMessageFactory.CreateDataUsageJob(deviceName, strGsonObj));
         }
     }
 
@@ -62,20 +62,20 @@ public sealed class DataUsageTracker
         // May gives 28 or 29 February.
         var keepDataFrom = DateTime.Now;
         keepDataFrom = keepDataFrom.AddMonths(-3);
-        var keepDateString = keepDataFrom.ToString(StringResources.fo(1050311459));
-        var keepQuery = string.Format(StringResources.fo(1050295714), keepDateString);
+        var keepDateString = keepDataFrom.ToString(StringResources.GetString(1050311459));
+        var keepQuery = string.Format(StringResources.GetString(1050295714), keepDateString);
         SQLiteUtility.DBUtility.ExecuteQueryForUpdate(keepQuery, null, null);
-        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.fo(1050295770), null, null);
+        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050295770), null, null);
     }
 
     public static void ApplyMobilePolicy()
     {
-        var mobilePolicy = UsageMonitorService.xn.DataUsagePolicy.MobilePolicy;
+        var mobilePolicy = UsageMonitorService.nixSettings.DataUsagePolicy.MobilePolicy;
         var resetDates = new DateTime[2];
         long sumMobileData;
         long warningLimit;
         long thresholdLimit;
-        var obj = UsageMonitorService.xn;
+        var obj = UsageMonitorService.nixSettings;
 
         if (AllowReset())
         {
@@ -93,7 +93,7 @@ public sealed class DataUsageTracker
                 CheckForBlock(warningLimit, thresholdLimit, sumMobileData);
 
                 SettingsHelper.Save(obj);
-                SettingsRefresher.aqx(UsageMonitorService.xn);
+                SettingsRefresher.Refresh(UsageMonitorService.nixSettings);
             }
         }
     }
@@ -103,8 +103,8 @@ public sealed class DataUsageTracker
         var currentTime = DateTime.Now;
         // This string is the lookup key for the adapter's row. It is built the same way as in
         // SaveNetworkInterfaceMacAddresses, so the two must stay in step.
-        string interfaceMac = string.Join(StringResources.fo(1050297117), nwi.GetPhysicalAddress().GetAddressBytes().Select(b => (b).ToString(StringResources.fo(1050294883))));
-        var dataUsageInfo = SQLiteUtility.DBUtility.ExecuteQuery(StringResources.fo(1050295809), new string[] { StringResources.fo(1050296249) }, new string[] { interfaceMac }, dataUsageResult => { return GetDataUsageInfo(dataUsageResult); }) as Utility.Model.DataUsageModel;
+        string interfaceMac = string.Join(StringResources.GetString(1050297117), nwi.GetPhysicalAddress().GetAddressBytes().Select(b => (b).ToString(StringResources.GetString(1050294883))));
+        var dataUsageInfo = SQLiteUtility.DBUtility.ExecuteQuery(StringResources.GetString(1050295809), new string[] { StringResources.GetString(1050296249) }, new string[] { interfaceMac }, dataUsageResult => { return GetDataUsageInfo(dataUsageResult); }) as Utility.Model.DataUsageModel;
         // The usage is computed before any row is written, so it is measured against the previous
         // baseline.
         var dataUsage = GetDataUsage(dataUsageInfo, nwi);
@@ -112,10 +112,10 @@ public sealed class DataUsageTracker
         if (dataUsageInfo != null)
         {
             // Written with the same format string that GetSumMobileDataFromDb uses for its bounds.
-            var endTime = DateTime.Now.ToString(StringResources.fo(1050311459));
-            SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.fo(1050296279),
-                new string[] { StringResources.fo(1050296231), StringResources.fo(1050296214), StringResources.fo(1050296199), StringResources.fo(1050296311), StringResources.fo(1050296291), StringResources.fo(1050296249) },
-                new string[] { endTime, endTime, dataUsage.Sent.ToString(), dataUsage.Received.ToString(), StringResources.fo(1050310257), interfaceMac });
+            var endTime = DateTime.Now.ToString(StringResources.GetString(1050311459));
+            SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050296279),
+                new string[] { StringResources.GetString(1050296231), StringResources.GetString(1050296214), StringResources.GetString(1050296199), StringResources.GetString(1050296311), StringResources.GetString(1050296291), StringResources.GetString(1050296249) },
+                new string[] { endTime, endTime, dataUsage.Sent.ToString(), dataUsage.Received.ToString(), StringResources.GetString(1050310257), interfaceMac });
         }
 
         // Adapters whose counters are both zero never get a baseline row.
@@ -131,7 +131,7 @@ public sealed class DataUsageTracker
         if (!string.IsNullOrWhiteSpace(jobXml))
         {
             var job = new Utility.Model.JobInfo { jobXml = jobXml, jobStatus = JobStatus.NotDone, jobType = JobType.Client, jobName = JobName.DataUsage };
-            JobScheduler.ajs(job, false);
+            JobScheduler.ScheduleJob(job, false);
         }
     }
 
@@ -141,7 +141,7 @@ public sealed class DataUsageTracker
     /// <returns>True - if there is a valid reset date/cycle, else False.</returns>
     private static bool AllowReset()
     {
-        var mobilePolicy = UsageMonitorService.xn.DataUsagePolicy.MobilePolicy;
+        var mobilePolicy = UsageMonitorService.nixSettings.DataUsagePolicy.MobilePolicy;
         // Only cycle types 0 to 3 have a window in GetResetDates.
         return !(mobilePolicy.DataUsageCycleProp < 0 || mobilePolicy.DataUsageCycleProp > 3);
     }
@@ -158,14 +158,14 @@ public sealed class DataUsageTracker
             // read so far are still returned.
             while (sqlRes.HasRows && sqlRes.Read())
             {
-                var interfaceMac = sqlRes.GetString(0);
-                var name = sqlRes.GetString(1);
+                var startTime = sqlRes.GetString(0);
+                var endTime = sqlRes.GetString(1);
                 var sentWiFi = sqlRes.GetInt64(2);
                 var receivedWiFi = sqlRes.GetInt64(3);
                 var sentMobile = sqlRes.GetInt64(4);
                 var receivedMobile = sqlRes.GetInt64(5);
 
-                dataUsageModel = new Utility.Model.DataUsageModel(interfaceMac, name, sentWiFi, receivedWiFi, sentMobile, receivedMobile);
+                dataUsageModel = new Utility.Model.DataUsageModel(startTime, endTime, sentWiFi, receivedWiFi, sentMobile, receivedMobile);
 
                 dataUsageList.Add(dataUsageModel);
             }
@@ -188,7 +188,7 @@ public sealed class DataUsageTracker
     /// <param name="sumMobileData">Data usage from DB (in bytes)</param>
     private static void CheckForBlock(long warningLimit, long thresholdLimit, long sumMobileData)
     {
-        var mobilePolicy = UsageMonitorService.xn.DataUsagePolicy.MobilePolicy;
+        var mobilePolicy = UsageMonitorService.nixSettings.DataUsagePolicy.MobilePolicy;
         if (mobilePolicy.WarningBlockDataUsage || mobilePolicy.ThresholdBlockDataUsage)
         {
             long blockDataUsageLimit = 0;
@@ -227,16 +227,16 @@ public sealed class DataUsageTracker
     /// <param name="sumMobileData">Data usage from DB (in bytes)</param>
     private static void CheckForWarningLimit(long warningLimit, long sumMobileData)
     {
-        var nixSettings = UsageMonitorService.xn;
+        var nixSettings = UsageMonitorService.nixSettings;
         var mobilePolicy = nixSettings.DataUsagePolicy.MobilePolicy;
         if (warningLimit != 0)
         {
             if (sumMobileData > warningLimit)
             {
-                var subject = StringResources.fo(1050292789) + nixSettings.DeviceName;
-                var body = string.Format(StringResources.fo(1050292861), nixSettings.DeviceName,
-                      nixSettings.DataUsagePolicy.MobilePolicy.WarningLimit, UtilityClass.GetDataUnitType(nixSettings.DataUsagePolicy.MobilePolicy.WarningLimitTypeProp), DateTime.UtcNow.ToString(StringResources.fo(1050311459)));
-                var messageAt = DateTime.Now.ToString(StringResources.fo(1050300266));
+                var subject = StringResources.GetString(1050292789) + nixSettings.DeviceName;
+                var body = string.Format(StringResources.GetString(1050292861), nixSettings.DeviceName,
+                      nixSettings.DataUsagePolicy.MobilePolicy.WarningLimit, UtilityClass.GetDataUnitType(nixSettings.DataUsagePolicy.MobilePolicy.WarningLimitTypeProp), DateTime.UtcNow.ToString(StringResources.GetString(1050311459)));
+                var messageAt = DateTime.Now.ToString(StringResources.GetString(1050300266));
 
                 // WarningLimitAlertSent is a level: -1 nothing sent, 0 device, 1 MDM, 2 e-mail.
                 // Each channel fires only while the level is below its own step, so each alert
@@ -244,18 +244,18 @@ public sealed class DataUsageTracker
                 // raised before the MDM and e-mail sends.
                 if (mobilePolicy.WarningAlertToDevice && nixSettings.WarningLimitAlertSent < 0)
                 {
-                    AlertNotifier.atm(subject, body, messageAt, false);
+                    AlertNotifier.ShowOnDevice(subject, body, messageAt, false);
                     nixSettings.WarningLimitAlertSent = 0;
                 }
                 if (mobilePolicy.WarningAlertToMDM && nixSettings.WarningLimitAlertSent < 1)
                 {
                     nixSettings.WarningLimitAlertSent = 1;
-                    AlertNotifier.ato(AlertMessageFactory.lm(subject, body));
+                    AlertNotifier.SendToMdm(AlertMessageFactory.CreateMdmAlert(subject, body));
                 }
                 if (!string.IsNullOrWhiteSpace(mobilePolicy.WarningEmailAddress) && nixSettings.WarningLimitAlertSent < 2)
                 {
                     nixSettings.WarningLimitAlertSent = 2;
-                    AlertNotifier.ats(AlertMessageFactory.lo(subject, body, mobilePolicy.WarningEmailAddress));
+                    AlertNotifier.SendEmail(AlertMessageFactory.CreateEmailAlert(subject, body, mobilePolicy.WarningEmailAddress));
                 }
             }
             else
@@ -266,7 +266,7 @@ public sealed class DataUsageTracker
             }
 
             SettingsHelper.Save(nixSettings);
-            SettingsRefresher.aqx(UsageMonitorService.xn);
+            SettingsRefresher.Refresh(UsageMonitorService.nixSettings);
         }
     }
 
@@ -277,33 +277,33 @@ public sealed class DataUsageTracker
     /// <param name="sumMobileData">Data usage from DB (in bytes)</param>
     private static void CheckForThresholdLimit(long thresholdLimit, long sumMobileData)
     {
-        var nixSettings = UsageMonitorService.xn;
+        var nixSettings = UsageMonitorService.nixSettings;
         var mobilePolicy = nixSettings.DataUsagePolicy.MobilePolicy;
         if (thresholdLimit != 0)
         {
             if (sumMobileData > thresholdLimit)
             {
-                var subject = string.Format(StringResources.fo(1050292908), nixSettings.DeviceName);
-                var body = string.Format(StringResources.fo(1050292977), nixSettings.DeviceName,
-                      nixSettings.DataUsagePolicy.MobilePolicy.ThresholdLimit, UtilityClass.GetDataUnitType(nixSettings.DataUsagePolicy.MobilePolicy.ThresholdLimitTypeProp), DateTime.UtcNow.ToString(StringResources.fo(1050311459)));
-                var messageAt = DateTime.Now.ToString(StringResources.fo(1050300266));
+                var subject = string.Format(StringResources.GetString(1050292908), nixSettings.DeviceName);
+                var body = string.Format(StringResources.GetString(1050292977), nixSettings.DeviceName,
+                      nixSettings.DataUsagePolicy.MobilePolicy.ThresholdLimit, UtilityClass.GetDataUnitType(nixSettings.DataUsagePolicy.MobilePolicy.ThresholdLimitTypeProp), DateTime.UtcNow.ToString(StringResources.GetString(1050311459)));
+                var messageAt = DateTime.Now.ToString(StringResources.GetString(1050300266));
 
                 // Same level scheme as the warning alerts, kept separately in
                 // ThresholdLimitAlertSent.
                 if (mobilePolicy.AlertToDevice && nixSettings.ThresholdLimitAlertSent < 0)
                 {
-                    AlertNotifier.atm(subject, body, messageAt, false);
+                    AlertNotifier.ShowOnDevice(subject, body, messageAt, false);
                     nixSettings.ThresholdLimitAlertSent = 0;
                 }
                 if (mobilePolicy.AlertToMDM && nixSettings.ThresholdLimitAlertSent < 1)
                 {
                     nixSettings.ThresholdLimitAlertSent = 1;
-                    AlertNotifier.ato(AlertMessageFactory.lm(subject, body));
+                    AlertNotifier.SendToMdm(AlertMessageFactory.CreateMdmAlert(subject, body));
                 }
                 if (!string.IsNullOrWhiteSpace(mobilePolicy.EmailAddress) && nixSettings.ThresholdLimitAlertSent < 2)
                 {
                     nixSettings.ThresholdLimitAlertSent = 2;
-                    AlertNotifier.ats(AlertMessageFactory.lo(subject, body, mobilePolicy.EmailAddress));
+                    AlertNotifier.SendEmail(AlertMessageFactory.CreateEmailAlert(subject, body, mobilePolicy.EmailAddress));
                 }
             }
             else
@@ -313,7 +313,7 @@ public sealed class DataUsageTracker
             }
 
             SettingsHelper.Save(nixSettings);
-            SettingsRefresher.aqx(UsageMonitorService.xn);
+            SettingsRefresher.Refresh(UsageMonitorService.nixSettings);
         }
     }
 
@@ -324,7 +324,7 @@ public sealed class DataUsageTracker
     /// </summary>
     private static DateTime[] GetResetDates()
     {
-        var mobilePolicy = UsageMonitorService.xn.DataUsagePolicy.MobilePolicy;
+        var mobilePolicy = UsageMonitorService.nixSettings.DataUsagePolicy.MobilePolicy;
         var resetDateTimes = new DateTime[2];
         var currentTime = DateTime.Now;
         currentTime = currentTime.Date;
@@ -406,7 +406,7 @@ public sealed class DataUsageTracker
 
     private static void SaveNetworkInterfaceMacAddresses()
     {
-        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.fo(1050293024), null, null);
+        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050293024), null, null);
         var macAddresses = new List<string>();
         foreach (var nwi in NetworkInterface.GetAllNetworkInterfaces())
         {
@@ -415,16 +415,16 @@ public sealed class DataUsageTracker
             {
                 // Compares the enum name case-insensitively. Every other adapter type gets the
                 // second label.
-                string interfaceType = nwi.NetworkInterfaceType.ToString().Equals(StringResources.fo(1050293308), StringComparison.InvariantCultureIgnoreCase) ? StringResources.fo(1050307605) : StringResources.fo(1050310257);
+                string interfaceType = nwi.NetworkInterfaceType.ToString().Equals(StringResources.GetString(1050293308), StringComparison.InvariantCultureIgnoreCase) ? StringResources.GetString(1050307605) : StringResources.GetString(1050310257);
                 string interfaceName = nwi.Description;
-                string interfaceMac = string.Join(StringResources.fo(1050297117), nwi.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString(StringResources.fo(1050294883))));
-                macAddresses.Add(string.Format(StringResources.fo(1050293295), interfaceType, interfaceName, interfaceMac));
+                string interfaceMac = string.Join(StringResources.GetString(1050297117), nwi.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString(StringResources.GetString(1050294883))));
+                macAddresses.Add(string.Format(StringResources.GetString(1050293295), interfaceType, interfaceName, interfaceMac));
             }
         }
-        string commaSeparatedMacAddress = string.Join(StringResources.fo(1050293349), macAddresses.ToArray());
+        string commaSeparatedMacAddress = string.Join(StringResources.GetString(1050293349), macAddresses.ToArray());
         // Single quotes are doubled because the list is spliced into the SQL text, and adapter
         // descriptions can contain apostrophes.
-        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(string.Format(StringResources.fo(1050293335), commaSeparatedMacAddress.Replace("'", "''")), null, null);
+        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(string.Format(StringResources.GetString(1050293335), commaSeparatedMacAddress.Replace("'", "''")), null, null);
     }
 
     /// <summary>
@@ -465,8 +465,8 @@ public sealed class DataUsageTracker
     /// <param name="interfaceMac">MAC address of network interface</param>
     private static void InsertNetworkInterfaceInformation(Utility.Model.DataUsageModel usage, string interfaceMac)
     {
-        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.fo(1050293606),
-            new string[] { StringResources.fo(1050293832), StringResources.fo(1050293933), StringResources.fo(1050296249) }, new string[] { usage.TotalSent.ToString(), usage.TotalReceived.ToString(), interfaceMac });
+        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050293606),
+            new string[] { StringResources.GetString(1050293832), StringResources.GetString(1050293933), StringResources.GetString(1050296249) }, new string[] { usage.TotalSent.ToString(), usage.TotalReceived.ToString(), interfaceMac });
     }
 
     /// <summary>
@@ -478,10 +478,10 @@ public sealed class DataUsageTracker
     private static long GetSumMobileDataFromDb(DateTime startDateTime, DateTime endDateTime)
     {
         // The bounds are formatted with the same pattern used when usage rows are written.
-        string currentTime = startDateTime.ToString(StringResources.fo(1050311459));
-        string currentDate = endDateTime.ToString(StringResources.fo(1050311459));
-        var sumMobileData = (SQLiteUtility.DBUtility.ExecuteQuery(StringResources.fo(1050293902),
-                new string[] { StringResources.fo(1050294156), StringResources.fo(1050294251) }, new string[] { currentTime, currentDate }, dataUsageResult => { return GetDataUsageSummary(dataUsageResult); }) as Utility.Model.DataUsageModel).TotalMobileData;
+        string startTime = startDateTime.ToString(StringResources.GetString(1050311459));
+        string endTime = endDateTime.ToString(StringResources.GetString(1050311459));
+        var sumMobileData = (SQLiteUtility.DBUtility.ExecuteQuery(StringResources.GetString(1050293902),
+                new string[] { StringResources.GetString(1050294156), StringResources.GetString(1050294251) }, new string[] { startTime, endTime }, dataUsageResult => { return GetDataUsageSummary(dataUsageResult); }) as Utility.Model.DataUsageModel).TotalMobileData;
         return sumMobileData;
     }
 

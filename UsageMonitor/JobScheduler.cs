@@ -22,7 +22,7 @@ public static class JobScheduler
     /// <summary>
     /// The flag is not read here.
     /// </summary>
-    public static void ajs(JobInfo job, bool flag)
+    public static void ScheduleJob(JobInfo job, bool flag)
     {
         s_jobs.Enqueue(job);
     }
@@ -37,7 +37,7 @@ public static class JobScheduler
                 using (var client = new WebClient { Encoding = Encoding.UTF8 })
                 {
                     client.Headers[HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
-                    client.UploadString(UsageMonitorService.xn.ServerUrl, job.jobXml);
+                    client.UploadString(UsageMonitorService.nixSettings.ServerUrl, job.jobXml);
                 }
             }
             catch (Exception ex)

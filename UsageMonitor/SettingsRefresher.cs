@@ -5,8 +5,8 @@ public static class SettingsRefresher
     /// <summary>
     /// Makes the given settings the ones the service works with.
     /// </summary>
-    public static void aqx(NixSettings settings)
+    public static void Refresh(NixSettings settings)
     {
-        UsageMonitorService.xn = settings;
+        UsageMonitorService.nixSettings = settings;
     }
 }

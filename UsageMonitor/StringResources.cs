@@ -6,7 +6,7 @@ using System;
 /// </summary>
 public static class StringResources
 {
-    public static string fo(int id)
+    public static string GetString(int id)
     {
         throw new NotSupportedException("String " + id + " was asked for, but the string table is not part of this source.");
     }

@@ -15,7 +15,7 @@ public class UsageMonitorService : ServiceBase
     /// <summary>
     /// The live settings.
     /// </summary>
-    public static NixSettings xn;
+    public static NixSettings nixSettings;
 
     private Timer m_timer;
 
@@ -27,7 +27,7 @@ public class UsageMonitorService : ServiceBase
     protected override void OnStart(string[] args)
     {
         Logger.SetFileStoreLogPath("UsageMonitor.log");
-        xn = SettingsHelper.Load();
+        nixSettings = SettingsHelper.Load();
         try
         {
             DataUsageTracker.InitializeInterfaces();
@@ -53,7 +53,7 @@ public class UsageMonitorService : ServiceBase
     /// </summary>
     private void OnPass(object sender, ElapsedEventArgs e)
     {
-        if (!xn.DataUsagePolicy.MobilePolicy.EnableDataUsage)
+        if (!nixSettings.DataUsagePolicy.MobilePolicy.EnableDataUsage)
             return;
 
         try
@@ -65,7 +65,7 @@ public class UsageMonitorService : ServiceBase
                     DataUsageTracker.RecordInterfaceUsage(nwi);
             }
             DataUsageTracker.ApplyMobilePolicy();
-            DataUsageTracker.UploadUsageHistory(xn.DeviceName);
+            DataUsageTracker.UploadUsageHistory(nixSettings.DeviceName);
             DataUsageTracker.PurgeOldUsage();
         }
         catch (Exception ex)

@@ -34,7 +34,7 @@ namespace a
 
         private void CloseItem_Selected(object sender, System.Windows.RoutedEventArgs e)
         {
-            dje_zTJ47WE3WRCY32YLK5NPYGF9B8NKQ_ejd.mainWindow.oi.Visibility = System.Windows.Visibility.Collapsed;
+            DesktopApp.mainWindow.menuPanel.Visibility = System.Windows.Visibility.Collapsed;
         }
     }
 }

@@ -23,7 +23,7 @@ public class UsageMonitorTests : IDisposable
         port.Stop();
         m_server.Prefixes.Add(serverUrl);
         m_server.Start();
-        UsageMonitorService.xn = new NixSettings { DeviceName = "Laptop-01", ServerUrl = serverUrl };
+        UsageMonitorService.nixSettings = new NixSettings { DeviceName = "Laptop-01", ServerUrl = serverUrl };
     }
 
     public void Dispose()
@@ -59,7 +59,7 @@ public class UsageMonitorTests : IDisposable
     [Fact]
     public void EmailAlertReachesTheServerEscaped()
     {
-        AlertNotifier.ats(AlertMessageFactory.lo("Limit <reached>", "2 GB & more", "admin@example.com"));
+        AlertNotifier.SendEmail(AlertMessageFactory.CreateEmailAlert("Limit <reached>", "2 GB & more", "admin@example.com"));
 
         var body = ReceiveBody();
         Assert.Contains("Limit &lt;reached&gt;", body);
@@ -84,19 +84,19 @@ public class UsageMonitorTests : IDisposable
     [Fact]
     public void MobilePolicyWithoutAValidCycleIsLeftAlone()
     {
-        var settings = UsageMonitorService.xn;
+        var settings = UsageMonitorService.nixSettings;
         settings.DataUsagePolicy.MobilePolicy.DataUsageCycle = "4";
 
         DataUsageTracker.ApplyMobilePolicy();
 
-        Assert.Same(settings, UsageMonitorService.xn);
+        Assert.Same(settings, UsageMonitorService.nixSettings);
         Assert.False(File.Exists("Settings.xml"));
     }
 
     [Fact]
     public void CustomCycleWindowIsTheOneThatHoldsToday()
     {
-        var policy = UsageMonitorService.xn.DataUsagePolicy.MobilePolicy;
+        var policy = UsageMonitorService.nixSettings.DataUsagePolicy.MobilePolicy;
         var start = DateTime.Today.AddDays(-24);
         policy.DataUsageCycle = "3";
         policy.DataUsageCycleDay = start.ToString("M-d-yyyy");
@@ -118,7 +118,7 @@ public class UsageMonitorTests : IDisposable
         var lines = LoggerTests.WaitForLines("UsageMonitor.log", 1);
         typeof(UsageMonitorService).GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, null);
 
-        Assert.Equal("FromFile", UsageMonitorService.xn.DeviceName);
+        Assert.Equal("FromFile", UsageMonitorService.nixSettings.DeviceName);
         Assert.Contains("string table is not part of this source", lines[0]);
     }
 }
