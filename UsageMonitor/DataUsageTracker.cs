@@ -25,7 +25,7 @@ public sealed class DataUsageTracker
     public static void UploadUsageHistory(string deviceName)
     {
         // Builds and enqueues one upload job per stored row.
-        var dataUsageLogList = SQLiteUtility.DBUtility.ExecuteQuery(StringResources.GetString(1050294874), null, null, res => { return GetDataUsageModel(res); }) as List<Utility.Model.DataUsageModel>;
+        var dataUsageLogList = DBUtility.ExecuteQuery(StringResources.GetString(1050294874), null, null, res => { return GetDataUsageModel(res); }) as List<DataUsageModel>;
 
         for(int i = 0; i < dataUsageLogList.Count; i++)
         {
@@ -33,7 +33,6 @@ public sealed class DataUsageTracker
             var dataUsageLog = new Newtonsoft.Json.Linq.JObject();
             var othersArray = new Newtonsoft.Json.Linq.JArray();
 
-            dataUsageLog = new Newtonsoft.Json.Linq.JObject();
             dataUsageLog[StringResources.GetString(1050295648)] = dataUsageLogList[i].SentWiFi.ToString();
             dataUsageLog[StringResources.GetString(1050295637)] = dataUsageLogList[i].ReceivedWiFi.ToString();
             dataUsageLog[StringResources.GetString(1050295626)] = dataUsageLogList[i].SentMobile.ToString();
@@ -51,8 +50,7 @@ public sealed class DataUsageTracker
             othersArray.Add(dataUsageLog);
             // Each payload wraps its single record in an array.
             gsonObj[StringResources.GetString(1050301725)] = othersArray;
-            var strGsonObj = gsonObj.ToString();
-            EnqueueJob(AlertMessageFactory.CreateDataUsageJob(deviceName, strGsonObj));
+            EnqueueJob(AlertMessageFactory.CreateDataUsageJob(deviceName, gsonObj.ToString()));
         }
     }
 
@@ -64,8 +62,8 @@ public sealed class DataUsageTracker
         keepDataFrom = keepDataFrom.AddMonths(-3);
         var keepDateString = keepDataFrom.ToString(StringResources.GetString(1050311459));
         var keepQuery = string.Format(StringResources.GetString(1050295714), keepDateString);
-        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(keepQuery, null, null);
-        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050295770), null, null);
+        DBUtility.ExecuteQueryForUpdate(keepQuery, null, null);
+        DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050295770), null, null);
     }
 
     public static void ApplyMobilePolicy()
@@ -75,7 +73,6 @@ public sealed class DataUsageTracker
         long sumMobileData;
         long warningLimit;
         long thresholdLimit;
-        var obj = UsageMonitorService.nixSettings;
 
         if (AllowReset())
         {
@@ -92,7 +89,7 @@ public sealed class DataUsageTracker
                 CheckForThresholdLimit(thresholdLimit, sumMobileData);
                 CheckForBlock(warningLimit, thresholdLimit, sumMobileData);
 
-                SettingsHelper.Save(obj);
+                SettingsHelper.Save(UsageMonitorService.nixSettings);
                 SettingsRefresher.Refresh(UsageMonitorService.nixSettings);
             }
         }
@@ -103,8 +100,8 @@ public sealed class DataUsageTracker
         var currentTime = DateTime.Now;
         // This string is the lookup key for the adapter's row. It is built the same way as in
         // SaveNetworkInterfaceMacAddresses, so the two must stay in step.
-        string interfaceMac = string.Join(StringResources.GetString(1050297117), nwi.GetPhysicalAddress().GetAddressBytes().Select(b => (b).ToString(StringResources.GetString(1050294883))));
-        var dataUsageInfo = SQLiteUtility.DBUtility.ExecuteQuery(StringResources.GetString(1050295809), new string[] { StringResources.GetString(1050296249) }, new string[] { interfaceMac }, dataUsageResult => { return GetDataUsageInfo(dataUsageResult); }) as Utility.Model.DataUsageModel;
+        string interfaceMac = string.Join(StringResources.GetString(1050297117), nwi.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString(StringResources.GetString(1050294883))));
+        var dataUsageInfo = DBUtility.ExecuteQuery(StringResources.GetString(1050295809), new string[] { StringResources.GetString(1050296249) }, new string[] { interfaceMac }, dataUsageResult => { return GetDataUsageInfo(dataUsageResult); }) as DataUsageModel;
         // The usage is computed before any row is written, so it is measured against the previous
         // baseline.
         var dataUsage = GetDataUsage(dataUsageInfo, nwi);
@@ -113,7 +110,7 @@ public sealed class DataUsageTracker
         {
             // Written with the same format string that GetSumMobileDataFromDb uses for its bounds.
             var endTime = DateTime.Now.ToString(StringResources.GetString(1050311459));
-            SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050296279),
+            DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050296279),
                 new string[] { StringResources.GetString(1050296231), StringResources.GetString(1050296214), StringResources.GetString(1050296199), StringResources.GetString(1050296311), StringResources.GetString(1050296291), StringResources.GetString(1050296249) },
                 new string[] { endTime, endTime, dataUsage.Sent.ToString(), dataUsage.Received.ToString(), StringResources.GetString(1050310257), interfaceMac });
         }
@@ -130,7 +127,7 @@ public sealed class DataUsageTracker
         // Blank payloads are dropped and never reach the scheduler.
         if (!string.IsNullOrWhiteSpace(jobXml))
         {
-            var job = new Utility.Model.JobInfo { jobXml = jobXml, jobStatus = JobStatus.NotDone, jobType = JobType.Client, jobName = JobName.DataUsage };
+            var job = new JobInfo { jobXml = jobXml, jobStatus = JobStatus.NotDone, jobType = JobType.Client, jobName = JobName.DataUsage };
             JobScheduler.ScheduleJob(job, false);
         }
     }
@@ -143,14 +140,14 @@ public sealed class DataUsageTracker
     {
         var mobilePolicy = UsageMonitorService.nixSettings.DataUsagePolicy.MobilePolicy;
         // Only cycle types 0 to 3 have a window in GetResetDates.
-        return !(mobilePolicy.DataUsageCycleProp < 0 || mobilePolicy.DataUsageCycleProp > 3);
+        return !(mobilePolicy.DataUsageCycleProp < (int)DataUsageCycle.Monthly || mobilePolicy.DataUsageCycleProp > (int)DataUsageCycle.Custom);
     }
 
     // Datausage model
     private static object GetDataUsageModel(SQLiteDataReader sqlRes)
     {
-        var dataUsageList = new List<Utility.Model.DataUsageModel>();
-        Utility.Model.DataUsageModel dataUsageModel = null;
+        var dataUsageList = new List<DataUsageModel>();
+        DataUsageModel dataUsageModel = null;
 
         try
         {
@@ -165,7 +162,7 @@ public sealed class DataUsageTracker
                 var sentMobile = sqlRes.GetInt64(4);
                 var receivedMobile = sqlRes.GetInt64(5);
 
-                dataUsageModel = new Utility.Model.DataUsageModel(startTime, endTime, sentWiFi, receivedWiFi, sentMobile, receivedMobile);
+                dataUsageModel = new DataUsageModel(startTime, endTime, sentWiFi, receivedWiFi, sentMobile, receivedMobile);
 
                 dataUsageList.Add(dataUsageModel);
             }
@@ -329,7 +326,7 @@ public sealed class DataUsageTracker
         var currentTime = DateTime.Now;
         currentTime = currentTime.Date;
 
-        if (mobilePolicy.DataUsageCycleProp == 0 && mobilePolicy.DataUsageCycleDayProp >= 1 && mobilePolicy.DataUsageCycleDayProp <= 31)
+        if (mobilePolicy.DataUsageCycleProp == (int)DataUsageCycle.Monthly && mobilePolicy.DataUsageCycleDayProp >= 1 && mobilePolicy.DataUsageCycleDayProp <= 31)
         { // Reset on a fixed monthly date
             // Only days 1 to 28 build a window, because every month has them and new DateTime
             // cannot throw. Example: day 15 on 10 March gives 15 February 00:00 to 14 March
@@ -346,14 +343,14 @@ public sealed class DataUsageTracker
                 resetDateTimes[1] = currentTime;
             }
         }
-        else if (mobilePolicy.DataUsageCycleProp == 2)
+        else if (mobilePolicy.DataUsageCycleProp == (int)DataUsageCycle.Daily)
         { // Reset on everyday at midnight.
             resetDateTimes[0] = currentTime;
             currentTime = currentTime.AddDays(1);
             currentTime = currentTime.AddMilliseconds(-2);
             resetDateTimes[1] = currentTime;
         }
-        else if (mobilePolicy.DataUsageCycleProp == 1 && mobilePolicy.DataUsageCycleDayProp >= 1 && mobilePolicy.DataUsageCycleDayProp <= 7)
+        else if (mobilePolicy.DataUsageCycleProp == (int)DataUsageCycle.Weekly && mobilePolicy.DataUsageCycleDayProp >= 1 && mobilePolicy.DataUsageCycleDayProp <= 7)
         { // Reset on a fixed weekday
             // DayOfWeek gives Sunday 0 to Saturday 6. Example: cycle day 3 on a Friday (5) moves
             // back 2 days to Wednesday. On a Monday (1) it moves back 7 days, then forward 2, to
@@ -371,7 +368,7 @@ public sealed class DataUsageTracker
             currentTime = currentTime.AddMilliseconds(-2);
             resetDateTimes[1] = currentTime;
         }
-        else if (mobilePolicy.DataUsageCycleProp == 3)
+        else if (mobilePolicy.DataUsageCycleProp == (int)DataUsageCycle.Custom)
         { // Reset on a custom date and number of days
             var tempDate = mobilePolicy.DataUsageCycleDayCustom;
 
@@ -406,7 +403,7 @@ public sealed class DataUsageTracker
 
     private static void SaveNetworkInterfaceMacAddresses()
     {
-        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050293024), null, null);
+        DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050293024), null, null);
         var macAddresses = new List<string>();
         foreach (var nwi in NetworkInterface.GetAllNetworkInterfaces())
         {
@@ -424,14 +421,14 @@ public sealed class DataUsageTracker
         string commaSeparatedMacAddress = string.Join(StringResources.GetString(1050293349), macAddresses.ToArray());
         // Single quotes are doubled because the list is spliced into the SQL text, and adapter
         // descriptions can contain apostrophes.
-        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(string.Format(StringResources.GetString(1050293335), commaSeparatedMacAddress.Replace("'", "''")), null, null);
+        DBUtility.ExecuteQueryForUpdate(string.Format(StringResources.GetString(1050293335), commaSeparatedMacAddress.Replace("'", "''")), null, null);
     }
 
     /// <summary>
     /// Returns the bytes used since the stored totals, plus the current adapter counters as the new
     /// baseline. With no stored row the usage is 0, so the first sighting only records a baseline.
     /// </summary>
-    private static Utility.Model.DataUsageModel GetDataUsage(Utility.Model.DataUsageModel dataUsageInfo, NetworkInterface nwi)
+    private static DataUsageModel GetDataUsage(DataUsageModel dataUsageInfo, NetworkInterface nwi)
     {
         var currentTotalSent = nwi.GetIPv4Statistics().BytesSent;
         var currentTotalReceived = nwi.GetIPv4Statistics().BytesReceived;
@@ -454,7 +451,7 @@ public sealed class DataUsageTracker
             }
         }
 
-        var dataUsage = new Utility.Model.DataUsageModel(totalSent, totalReceived, currentTotalSent, currentTotalReceived);
+        var dataUsage = new DataUsageModel(totalSent, totalReceived, currentTotalSent, currentTotalReceived);
         return dataUsage;
     }
 
@@ -463,9 +460,9 @@ public sealed class DataUsageTracker
     /// </summary>
     /// <param name="usage">Data usage</param>
     /// <param name="interfaceMac">MAC address of network interface</param>
-    private static void InsertNetworkInterfaceInformation(Utility.Model.DataUsageModel usage, string interfaceMac)
+    private static void InsertNetworkInterfaceInformation(DataUsageModel usage, string interfaceMac)
     {
-        SQLiteUtility.DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050293606),
+        DBUtility.ExecuteQueryForUpdate(StringResources.GetString(1050293606),
             new string[] { StringResources.GetString(1050293832), StringResources.GetString(1050293933), StringResources.GetString(1050296249) }, new string[] { usage.TotalSent.ToString(), usage.TotalReceived.ToString(), interfaceMac });
     }
 
@@ -480,21 +477,21 @@ public sealed class DataUsageTracker
         // The bounds are formatted with the same pattern used when usage rows are written.
         string startTime = startDateTime.ToString(StringResources.GetString(1050311459));
         string endTime = endDateTime.ToString(StringResources.GetString(1050311459));
-        var sumMobileData = (SQLiteUtility.DBUtility.ExecuteQuery(StringResources.GetString(1050293902),
-                new string[] { StringResources.GetString(1050294156), StringResources.GetString(1050294251) }, new string[] { startTime, endTime }, dataUsageResult => { return GetDataUsageSummary(dataUsageResult); }) as Utility.Model.DataUsageModel).TotalMobileData;
+        var sumMobileData = (DBUtility.ExecuteQuery(StringResources.GetString(1050293902),
+                new string[] { StringResources.GetString(1050294156), StringResources.GetString(1050294251) }, new string[] { startTime, endTime }, dataUsageResult => { return GetDataUsageSummary(dataUsageResult); }) as DataUsageModel).TotalMobileData;
         return sumMobileData;
     }
 
     // Datausage model
     private static object GetDataUsageSummary(SQLiteDataReader sqlRes)
     {
-        Utility.Model.DataUsageModel dataUsageModel = null;
+        DataUsageModel dataUsageModel = null;
         // Null when the query yields no row. A read failure leaves TotalMobileData at its default.
         if (sqlRes.HasRows && sqlRes.Read())
         {
             try
             {
-                dataUsageModel = new Utility.Model.DataUsageModel();
+                dataUsageModel = new DataUsageModel();
                 dataUsageModel.TotalMobileData = sqlRes.GetInt64(0);
             }
             catch (Exception)
@@ -511,13 +508,13 @@ public sealed class DataUsageTracker
     // Datausage model
     private static object GetDataUsageInfo(SQLiteDataReader sqlRes)
     {
-        Utility.Model.DataUsageModel dataUsageModel = null;
+        DataUsageModel dataUsageModel = null;
         // Null when no row matches the adapter, which GetDataUsage treats as a first sighting.
         if (sqlRes.HasRows && sqlRes.Read())
         {
             try
             {
-                dataUsageModel = new Utility.Model.DataUsageModel();
+                dataUsageModel = new DataUsageModel();
                 dataUsageModel.InterfaceId = sqlRes.GetInt32(0);
                 dataUsageModel.TotalSent = sqlRes.GetInt64(1);
                 dataUsageModel.TotalReceived = sqlRes.GetInt64(2);

@@ -9,16 +9,14 @@ namespace a
 
         private void ShowOverlay()
         {
-            var grid = contentGrid;
             // Locks the menu while the overlay shows.
-            grid.IsEnabled = false;
-            grid.Opacity = 0.5;
-            var overlay = overlayGrid;
-            overlay.Visibility = System.Windows.Visibility.Visible;
+            contentGrid.IsEnabled = false;
+            contentGrid.Opacity = 0.5;
+            overlayGrid.Visibility = System.Windows.Visibility.Visible;
             var view = new App.Controls.LoadingOverlay();
             // Cleared first so repeated opens hold one sub-view, not a stack.
-            overlay.Children.Clear();
-            overlay.Children.Add(view);
+            overlayGrid.Children.Clear();
+            overlayGrid.Children.Add(view);
         }
 
         private void MenuList_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
