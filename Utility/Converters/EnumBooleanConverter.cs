@@ -4,21 +4,21 @@ using System.Windows;
 using System.Windows.Data;
 
 namespace Utility.Converters
-                      {
-                          /// <summary>
-                          /// Enum Boolean Converter.
-                          /// </summary>
-                          public class EnumBooleanConverter : IValueConverter
+{
+    /// <summary>
+    /// Enum Boolean Converter.
+    /// </summary>
+    public class EnumBooleanConverter : IValueConverter
     {
-                              /// <summary>
-                              /// Converts the specified value.
-                              /// </summary>
-                              /// <param name="value">The value to produce the binding target.</param>
-                              /// <param name="targetType">Type of the target.</param>
-                              /// <param name="parameter">Parameter.</param>
-                              /// <param name="culture">The culture to use in the converter.</param>
-                              /// <returns>System.Object.</returns>
-                              public object Convert(object value, Type targetType, object parameter,
+        /// <summary>
+        /// Converts the specified value.
+        /// </summary>
+        /// <param name="value">The value to produce the binding target.</param>
+        /// <param name="targetType">Type of the target.</param>
+        /// <param name="parameter">Parameter.</param>
+        /// <param name="culture">The culture to use in the converter.</param>
+        /// <returns>System.Object.</returns>
+        public object Convert(object value, Type targetType, object parameter,
             CultureInfo culture)
         {
             // The parameter names the enum member this button stands for, given as text such as a

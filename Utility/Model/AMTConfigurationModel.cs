@@ -2,20 +2,20 @@ using System;
 using System.Xml.Serialization;
 
 namespace Utility.Model
-                           {
-                               /// <summary>
-                               /// AMTConfigurationModel.
-                               /// </summary>
-                               /// <seealso cref="System.Object" />
-                               [XmlRoot("AMTConfiguration")]
-                               [Serializable]
+{
+    /// <summary>
+    /// AMTConfigurationModel.
+    /// </summary>
+    /// <seealso cref="System.Object" />
+    [XmlRoot("AMTConfiguration")]
+    [Serializable]
     public class AMTConfigurationModel
     {
-                                   /// <summary>
-                                   /// Gets or sets the username.
-                                   /// </summary>
-                                   /// <value>The username.</value>
-                                   public string AMTUsername { get; set; }
+        /// <summary>
+        /// Gets or sets the username.
+        /// </summary>
+        /// <value>The username.</value>
+        public string AMTUsername { get; set; }
 
         /// <summary>
         /// Gets or sets the password.

@@ -62,5 +62,5 @@ namespace Utility.Model
         /// ClassificationGUID
         /// </summary>
         public string ClassificationGUID { get; set; }
-        }
+    }
 }
